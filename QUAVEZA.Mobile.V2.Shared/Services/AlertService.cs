@@ -1,0 +1,5 @@
+namespace QUAVEZA.Mobile.V2.Shared.Services;
+
+public class AlertService
+{
+}
