@@ -65,12 +65,12 @@ public class AppTests
     }
 
     [Fact]
-    public async Task ScreenShowsRoutesInsideApp()
+    public async Task ScreenShowsTheLocationResultInsideApp()
     {
         var page = (MainPage)Start().MauiWindow!.Content!;
 
         var html = await ((BlazorWebView)page.Content).RenderHostPageAsync();
 
-        Assert.Contains("<div id=\"app\"><p>Sorry, there's nothing at this address.</p></div>", html);
+        Assert.Contains("<div id=\"app\"><p>Location permission is required to get current location</p></div>", html);
     }
 }
