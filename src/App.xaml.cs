@@ -1,6 +1,6 @@
 namespace QUAVEZA.Mobile.V2;
 
-public partial class App : global::Microsoft.Maui.Controls.Application
+public partial class App : Application
 {
 
     public App() => InitializeComponent();
@@ -8,5 +8,5 @@ public partial class App : global::Microsoft.Maui.Controls.Application
     /// <summary>
     /// Every window MAUI asks for gets its own new MainPage.
     /// </summary>
-    protected override global::Microsoft.Maui.Controls.Window CreateWindow(global::Microsoft.Maui.IActivationState? activationState) => new global::Microsoft.Maui.Controls.Window(new MainPage()) { Title = "QUAVEZA.Mobile.V2" };
+    protected override Window CreateWindow(IActivationState? activationState) => new Window(new MainPage()) { Title = "QUAVEZA.Mobile.V2" };
 }

@@ -1,6 +1,6 @@
 namespace QUAVEZA.Mobile.V2;
 
-public partial class MainPage : global::Microsoft.Maui.Controls.ContentPage
+public partial class MainPage : ContentPage
 {
 
     /// <summary>
